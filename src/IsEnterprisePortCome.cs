@@ -3,13 +3,7 @@ using System.Windows.Forms;
 using System.Web;
 using System.Runtime.InteropServices; 
 
-using EnterpriseWidget;
-using FarPoint.Excel;
-using FarPoint.Win.Spread;
-using FarPoint.Win.Spread.Model;
 using System.Xml;
-using ExcelHandlerWeb;
-using ExcelImpl.Common;
 
 namespace WinExcelIEview
 {
