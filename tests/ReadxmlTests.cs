@@ -3,8 +3,6 @@ using System.IO;
 using WinExcelIEview;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 public class ReadxmlTests
 {
 	internal static string Write(string xml)
