@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using WinExcelIEview;
@@ -37,24 +38,15 @@ public class WinMoveTests
 	{
 		var handle = new Handle { Location = new Point(10, 10) };
 		new winMove(handle, 50, 40);
+		Func<int, int, Point> dragTo = (x, y) => { Cursor.Position = new Point(x, y); handle.Drag(); return handle.Location; };
 		Cursor.Position = new Point(300, 300);
 		handle.Press(MouseButtons.Right);
-		Cursor.Position = new Point(320, 310);
-		handle.Drag();
-		Assert.Equal(new Point(10, 10), handle.Location);
+		Assert.Equal(new Point(10, 10), dragTo(320, 310));
 		Cursor.Position = new Point(300, 300);
 		handle.Press(MouseButtons.Left);
-		Cursor.Position = new Point(340, 330);
-		handle.Drag();
-		Assert.Equal(new Point(50, 40), handle.Location);
-		Cursor.Position = new Point(341, 330);
-		handle.Drag();
-		Assert.Equal(new Point(50, 40), handle.Location);
-		Cursor.Position = new Point(290, 290);
-		handle.Drag();
-		Assert.Equal(new Point(0, 0), handle.Location);
-		Cursor.Position = new Point(289, 290);
-		handle.Drag();
-		Assert.Equal(new Point(0, 0), handle.Location);
+		Assert.Equal(new Point(50, 40), dragTo(340, 330));
+		Assert.Equal(new Point(50, 40), dragTo(341, 330));
+		Assert.Equal(new Point(0, 0), dragTo(290, 290));
+		Assert.Equal(new Point(0, 0), dragTo(289, 290));
 	}
 }
