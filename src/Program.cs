@@ -13,7 +13,6 @@ namespace WinExcelIEview
 		static void Main()
 		{
 			Application.EnableVisualStyles();
-			Application.SetCompatibleTextRenderingDefault(false);
 			Application.AddMessageFilter(new MessageFilter());
 			IsEnterprisePortCome.SetEnterprisePortCome();
 			AppClass app = new readxml(Path.Combine(Application.StartupPath, "App.xml")).getAppInfo();
