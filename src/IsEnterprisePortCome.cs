@@ -40,7 +40,7 @@ namespace WinExcelIEview
                 }
                 strArgs = strArgs.Trim();
                 int iArgs = strArgs.IndexOf("-proxy");//是否为企业代理
-                if (iArgs > 0)
+                if (iArgs >= 0)
                 {
                     // The proxy value is always taken from the last argument, wherever "-proxy"
                     // appears.
