@@ -69,11 +69,11 @@ namespace WinExcelIEview
             }
             int num = 0;
             ASCIIEncoding encoding = new ASCIIEncoding();
-            byte[] buffer = encoding.GetBytes(str);
+            byte[] buffer = encoding.GetBytes(str.Replace("?", " "));
             for (int i = 0; i <= (buffer.Length - 1); i++)
             {
                 // ASCII encoding turns non-ASCII chars into '?' (0x3f), counted twice: "ab中" gives
-                // 4.
+                // 4. A real '?' is first made a space, so it counts 1.
                 if (buffer[i] == 0x3f)
                 {
                     num++;
