@@ -124,11 +124,11 @@ namespace WinExcelIEview
             if (enabled)
             {
                 // The mask clears only WS_DISABLED and keeps the other style bits.
-                SetWindowLong(c.Handle, -16, -134217729 & GetWindowLong(c.Handle, -16));
+                SetWindowLong(c.Handle, GWL_STYLE, ~WS_DISABLED & GetWindowLong(c.Handle, GWL_STYLE));
             }
             else
             {
-                SetWindowLong(c.Handle, -16, 0x8000000 | GetWindowLong(c.Handle, -16));
+                SetWindowLong(c.Handle, GWL_STYLE, WS_DISABLED | GetWindowLong(c.Handle, GWL_STYLE));
             }
         }
 
