@@ -14,8 +14,8 @@ namespace WinExcelIEview
         private Point mouseOffset;     //鼠标的坐标
         private Form movedForm;
         private Control conObj = null;  //可拖动的控件
-        private int rectLeft;
-        private int rectRight;
+        private int maxX;
+        private int maxY;
 
         private winMove() { }
 
@@ -32,11 +32,11 @@ namespace WinExcelIEview
         }
 
         //移动任意容器设置拖动范围
-        public winMove(Control conObj, int _rectLeft, int _right)
+        public winMove(Control conObj, int _maxX, int _maxY)
         {
-            // Used by the bounds check as the largest allowed X (rectLeft) and Y (rectRight).
-            this.rectLeft = _rectLeft;
-            this.rectRight = _right;
+            // Used by the bounds check as the largest allowed X and Y.
+            this.maxX = _maxX;
+            this.maxY = _maxY;
             this.conObj = conObj;
 
             this.conObj.MouseDown += new MouseEventHandler(ConObj_MouseDown2);
@@ -109,7 +109,7 @@ namespace WinExcelIEview
                 offsetY = mouseOffset.Y - MCPoint.Y;
 
                 //拖出控件范围，则返回
-                if (conObjLocation.X - offsetX < 0 || conObjLocation.Y - offsetY < 0 || conObjLocation.X - offsetX > rectLeft || conObjLocation.Y - offsetY > rectRight)
+                if (conObjLocation.X - offsetX < 0 || conObjLocation.Y - offsetY < 0 || conObjLocation.X - offsetX > maxX || conObjLocation.Y - offsetY > maxY)
                 {
                     return;
                 }
