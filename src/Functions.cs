@@ -40,12 +40,11 @@ namespace WinExcelIEview
             }
             // The list starts with "|", so element 0 is always empty: two adapters give ["", ip1,
             // ip2].
-            string[] str2 = iplist.Split('|');
-            return str2;
+            return iplist.Split('|');
         }
         public static string getMacAddr_Local()
         {
-            string madAddr = null;
+            string macAddr = null;
             ManagementClass mc = new ManagementClass("Win32_NetworkAdapterConfiguration");
             ManagementObjectCollection moc2 = mc.GetInstances();
             foreach (ManagementObject mo in moc2)
@@ -54,12 +53,12 @@ namespace WinExcelIEview
                 {
                     // Each IP-enabled adapter overwrites the last, so the final one wins; null
                     // when none.
-                    madAddr = mo["MacAddress"].ToString();
-                    madAddr = madAddr.Replace(":", "");
+                    macAddr = mo["MacAddress"].ToString();
+                    macAddr = macAddr.Replace(":", "");
                 }
                 mo.Dispose();
             }
-            return madAddr;
+            return macAddr;
         }
         public static int getStringLength(string str)
         {
@@ -115,7 +114,6 @@ namespace WinExcelIEview
                     item++;
                 }
             }
-            len = item;
             return Encoding.Unicode.GetString(bytes, 0, item);
         }
 
