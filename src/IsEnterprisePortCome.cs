@@ -25,7 +25,7 @@ namespace WinExcelIEview
 		//设置企业端口
 		public static void SetEnterprisePortCome()
 		{
-            string strEntProt = "";
+            string strEntPort = "";
 			string[] args=System.Environment.GetCommandLineArgs();//获取第二个参数-proxy
 
             if (args.Length > 1)
@@ -44,17 +44,17 @@ namespace WinExcelIEview
                 {
                     // The proxy value is always taken from the last argument, wherever "-proxy"
                     // appears.
-                    strEntProt = args[args.Length - 1];
+                    strEntPort = args[args.Length - 1];
                 }
-                if(strEntProt!="")
+                if(strEntPort!="")
                 {
-                    int rt = c_setProxy2(strEntProt);
+                    int rt = c_setProxy2(strEntPort);
 				    // Only a zero return from the native call marks the proxy as set; otherwise
 				    // both fields keep their defaults.
 				    if (rt==0)
 				    {
 					    isEntPortCome="1";
-                        EntPortAddress = strEntProt;
+                        EntPortAddress = strEntPort;
 				    }
                 }
 				
